@@ -1,0 +1,42 @@
+/*
+ * Holds a tree entry's description and builds its panel from the stored type on the first
+ * GetControl call, caching it so later calls return the same instance.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace SamplesCenter
+{
+	public class NodeTag
+	{
+		private Type controlType;
+		private UserControl control;
+		private string description;
+
+		public NodeTag(Type controlType, string description)
+		{
+			this.controlType = controlType;
+			this.description = description;
+		}
+
+		public UserControl GetControl()
+		{
+			// A null panel is never cached, so entries without a type run this check again on
+			// every call.
+			if (control == null)
+			{
+				UserControl c = null;
+				if (controlType != null)
+				{
+					c = Activator.CreateInstance(controlType) as UserControl;
+					// Fill docking makes the panel take up its whole host area.
+					c.Dock = DockStyle.Fill;
+				}
+				control = c;
+			}
+			return control;
+		}
+
+		public string Description { get { return description; } }
+	}
+}
