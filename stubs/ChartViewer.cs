@@ -75,9 +75,25 @@ namespace PerpetuumSoft.Charts.Windows.Forms
 			values.Clear();
 			ChartDataSource source = DataSources.Find(s => s.DataSourceName == chart.DataSourceName);
 			if (source != null)
-				foreach (object row in (IList)ListBindingHelper.GetList(source.DataSource))
-					values.Add(Convert.ToDouble(TypeDescriptor.GetProperties(row)[chart.ValueMember].GetValue(row)));
+				AddValues((IList)ListBindingHelper.GetList(source.DataSource));
 			Invalidate();
+		}
+
+		/// <summary>
+		/// Adds each row's value member; a row without it is searched through its properties that hold lists.
+		/// </summary>
+		private void AddValues(IList rows)
+		{
+			foreach (object row in rows)
+			{
+				PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(row);
+				if (properties[chart.ValueMember] != null)
+					values.Add(Convert.ToDouble(properties[chart.ValueMember].GetValue(row)));
+				else
+					foreach (PropertyDescriptor property in properties)
+						if (ListBindingHelper.GetList(property.GetValue(row)) is IList list)
+							AddValues(list);
+			}
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@
  * Stand-in for the outside instrument widget: shows an instrument read from its XML, hands its
  * Value to the slider named by SliderName and finds the element under a point.
  */
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using PerpetuumSoft.Framework.Serialization;
@@ -30,7 +31,15 @@ namespace PerpetuumSoft.Instrumentation.Windows.Forms
 		public Instrument Instrument
 		{
 			get { return instrument; }
-			set { instrument = value; UpdateSlider(); }
+			set
+			{
+				instrument = value;
+				// Edits made through the elements' property descriptors, as a property grid makes them, repaint the widget.
+				foreach (Element element in instrument.Elements)
+					foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(element))
+						property.AddValueChanged(element, delegate { Invalidate(); });
+				UpdateSlider();
+			}
 		}
 
 		public string SliderName
