@@ -1,5 +1,5 @@
 /*
- * One test for each job of the samples, run through the controls as the main window builds them.
+ * One test for each sample and for the main window, run through the controls as the main window builds them.
  * Private fields and handlers are reached by reflection; a timer answers the modal windows.
  */
 using System.Collections.Generic;

@@ -25,14 +25,12 @@ namespace SamplesCenter
 			// every call.
 			if (control == null)
 			{
-				UserControl c = null;
 				if (controlType != null)
 				{
-					c = Activator.CreateInstance(controlType) as UserControl;
+					control = Activator.CreateInstance(controlType) as UserControl;
 					// Fill docking makes the panel take up its whole host area.
-					c.Dock = DockStyle.Fill;
+					control.Dock = DockStyle.Fill;
 				}
-				control = c;
 			}
 			return control;
 		}

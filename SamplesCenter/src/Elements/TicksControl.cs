@@ -211,7 +211,7 @@ namespace SamplesCenter.Elements
 		{
 			// GetByName looks the element up by name, so renaming Ticks1 in the stored instrument
 			// means changing this string too.
-			propertyGrid1.SelectedObject = ((Instrument)indicatorWidget1.Instrument).GetByName("Ticks1");
+			propertyGrid1.SelectedObject = indicatorWidget1.Instrument.GetByName("Ticks1");
 		}
 
 		private void propertyGrid1_FilterProperty_1 (object sender, FilterPropertyEvantArgs e)
